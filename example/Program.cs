@@ -1,4 +1,4 @@
-// The host's part: the gaze rests on the button and clicks it.
+// The gaze rests on the button and clicks it.
 using UnityEngine;
 var button = new GameObject();
 var animator = button.AddComponent<Animator>();
