@@ -23,7 +23,7 @@ public class OUIButtonAnimation : OUIButton {
     if (hitFlag) {
       return;
     }
-    animator.SetInteger("state", 1);
+    animator.SetInteger("state", OVER);
     base.OnGazeEnter();
   }
 
@@ -31,7 +31,7 @@ public class OUIButtonAnimation : OUIButton {
     if (hitFlag) {
       return;
     }
-    animator.SetInteger("state", 0);
+    animator.SetInteger("state", UP);
     base.OnGazeExit();
   }
 
@@ -39,7 +39,7 @@ public class OUIButtonAnimation : OUIButton {
     if (hitFlag) {
       return;
     }
-    animator.SetInteger("state", 2);
+    animator.SetInteger("state", DOWN);
     base.OnGazePressed();
   }
 
@@ -47,7 +47,7 @@ public class OUIButtonAnimation : OUIButton {
     if (hitFlag) {
       return;
     }
-    animator.SetInteger("state", 3);
+    animator.SetInteger("state", HIT);
     base.OnGazeReleased();
     StartCoroutine(WaitForHit());
     hitFlag = true;
@@ -70,10 +70,10 @@ public class OUIButtonAnimation : OUIButton {
 
     // Return to hover if still gazed at, else idle.
     if (OUIGaze.LastSeen == this.gameObject) {
-      animator.SetInteger("state", 1);
+      animator.SetInteger("state", OVER);
     }
     else {
-      animator.SetInteger("state", 0);
+      animator.SetInteger("state", UP);
     }
 
     hitFlag = false;
@@ -86,7 +86,7 @@ public class OUIButtonAnimation : OUIButton {
     if (!useLinger) {
       return;
     }
-    animator.SetInteger("state", 4);
+    animator.SetInteger("state", LINGER);
     base.OnGazeLinger();
   }
 }
